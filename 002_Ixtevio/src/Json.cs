@@ -36,12 +36,12 @@ public sealed class Json {
 	/// A null parent is passed as Base.Null so the native side creates a node without a parent; the
 	/// pointer goes by reference because the native signature expects the address of the handle.
 	/// </summary>
-	public Json(in Json parent, string name, Json.Type type=Json.Type.Unknown) { var px = parent != null ? parent.getSelfPtr() : Base.Null; self = new HandleRef(this,tsJson_new_JsJT(ref px,name,type)); owner=true; }
+	public Json(in Json parent, string name, Json.Type type=Json.Type.Unknown) { var px = parent != null ? parent.getSelfPtr() : Base.Null.Handle; self = new HandleRef(this,tsJson_new_JsJT(ref px,name,type)); owner=true; }
 	/// <summary>
 	/// Same null handling as the overload taking a plain string name; only the form of the name
 	/// differs.
 	/// </summary>
-	public Json(in Json parent, Ixtevio.String name, Json.Type type=Json.Type.Unknown) { var px = parent != null ? parent.getSelfPtr() : Base.Null; self = new HandleRef(this,tsJson_new_JcSJT(ref px,name.getSelf(),type)); owner=true; }
+	public Json(in Json parent, Ixtevio.String name, Json.Type type=Json.Type.Unknown) { var px = parent != null ? parent.getSelfPtr() : Base.Null.Handle; self = new HandleRef(this,tsJson_new_JcSJT(ref px,name.getSelf(),type)); owner=true; }
 	/// <summary>
 	/// Takes the native handle of an existing wrapper through the native copy call and owns the
 	/// result, so this wrapper and the source each get their own handle to delete.
@@ -225,7 +225,7 @@ public sealed class Json {
 	/// Passes the address of a single handle with a count, so the native call sees a block of size
 	/// entries starting there; a null values becomes Base.Null.
 	/// </summary>
-	public void setData(in Ixtevio.String values, uint size) { var px = values != null ? values.getSelfPtr() : Base.Null; tsJson_setData_cSu(self,ref px,size); }
+	public void setData(in Ixtevio.String values, uint size) { var px = values != null ? values.getSelfPtr() : Base.Null.Handle; tsJson_setData_cSu(self,ref px,size); }
 	public void setData(int[] values, uint size, uint radix=10) { tsJson_setData_ipuu(self,values,size,radix); }
 	public void setData(uint[] values, uint size, uint radix=10) { tsJson_setData_upuu(self,values,size,radix); }
 	public void setData(float[] values, uint size, uint digits=6, bool compact=true, bool exponent=true) { tsJson_setData_fpuubb(self,values,size,digits,compact,exponent); }
@@ -235,7 +235,7 @@ public sealed class Json {
 	/// Fills up to size entries through the same pointer form as the matching setter and returns
 	/// the count the native call reports.
 	/// </summary>
-	public uint getData(in Ixtevio.String values, uint size) { var px = values != null ? values.getSelfPtr() : Base.Null; return tsJson_getData_cSu(self,ref px,size); }
+	public uint getData(in Ixtevio.String values, uint size) { var px = values != null ? values.getSelfPtr() : Base.Null.Handle; return tsJson_getData_cSu(self,ref px,size); }
 	/// <summary>
 	/// The array is marshalled for the native call to fill, with size giving the capacity; the
 	/// return value is the count reported back, which may be less than size.
