@@ -129,7 +129,7 @@ namespace Ixtevio {
 			// Components are formatted with the current culture and separated by spaces. With x =
 			// 1.5, y = 2 and z = 3 this gives "(1.5 2 3)", but some cultures print "(1,5 2 3)".
 			// The output is therefore not a stable parse format.
-			return String.Format("({0} {1} {2})", x, y, z);
+			return string.Format("({0} {1} {2})", x, y, z);
 		}
 	}
 
@@ -250,7 +250,7 @@ namespace Ixtevio {
 		public override string ToString() {
 			// Components are formatted with the current culture and separated by spaces, so the
 			// output depends on the locale.
-			return String.Format("({0} {1} {2})", x, y, z);
+			return string.Format("({0} {1} {2})", x, y, z);
 		}
 	}
 }

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixtevio {
+
+	/// <summary>
+	/// The native library reads this struct by address, so the fields stay in this order.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct Vector2u {
+		public UInt32 x;
+		public UInt32 y;
+	}
+}

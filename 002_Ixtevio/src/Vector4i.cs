@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixtevio {
+
+	/// <summary>
+	/// The native library reads this struct by address, so the fields stay in this order.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct Vector4i {
+		public Int32 x;
+		public Int32 y;
+		public Int32 z;
+		public Int32 w;
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixtevio {
+
+	/// <summary>
+	/// The native library reads this struct by address, so the fields stay in this order.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct Vector4u {
+		public UInt32 x;
+		public UInt32 y;
+		public UInt32 z;
+		public UInt32 w;
+	}
+}
