@@ -43,7 +43,7 @@ namespace Ixtevio {
 		/// must keep it alive.
 		/// </summary>
 		HandleRef self; bool owner;
-		[DllImport("IxtevioC_x64.dll")] static extern IntPtr tsApp_new(int argc, String[] argv);
+		[DllImport("IxtevioC_x64.dll")] static extern IntPtr tsApp_new(int argc, string[] argv);
 		[DllImport("IxtevioC_x64.dll")] static extern void tsApp_delete(HandleRef self);
 		[DllImport("IxtevioC_x64.dll")] static extern void tsApp_clear(HandleRef self);
 		[DllImport("IxtevioC_x64.dll")] static extern Platform tsApp_getPlatform(HandleRef self);
@@ -53,8 +53,8 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_x64.dll")] static extern UInt32 tsApp_getMultisample(HandleRef self);
 		[DllImport("IxtevioC_x64.dll")] static extern UInt32 tsApp_getNumArguments(HandleRef self);
 		[DllImport("IxtevioC_x64.dll")] static extern IntPtr tsApp_getArgument_cu(HandleRef self, UInt32 num);
-		[DllImport("IxtevioC_x64.dll")] static extern bool tsApp_isArgument(HandleRef self, String name);
-		[DllImport("IxtevioC_x64.dll")] static extern IntPtr tsApp_getArgument_cs(HandleRef self, String name);
+		[DllImport("IxtevioC_x64.dll")] static extern bool tsApp_isArgument(HandleRef self, string name);
+		[DllImport("IxtevioC_x64.dll")] static extern IntPtr tsApp_getArgument_cs(HandleRef self, string name);
 		[DllImport("IxtevioC_x64.dll")] static extern bool tsApp_create(HandleRef self, Platform platform, UInt32 version);
 		[DllImport("IxtevioC_x64.dll")] static extern void tsApp_setPlatform(Platform platform, UInt32 device);
 		[DllImport("IxtevioC_x64.dll")] static extern void tsApp_setSize(UInt32 width, UInt32 height, UInt32 multisample);
@@ -69,7 +69,7 @@ namespace Ixtevio {
 		/// The argument count is args.Length + 1, so with two user arguments the native side
 		/// receives 3; Base.getArgs is expected to supply the extra leading entry.
 		/// </summary>
-		public App(String[] args) { self = new HandleRef(this, tsApp_new(args.Length + 1, Base.getArgs(args))); owner = true; }
+		public App(string[] args) { self = new HandleRef(this, tsApp_new(args.Length + 1, Base.getArgs(args))); owner = true; }
 		/// <summary>
 		/// Shares the other wrapper's handle without taking ownership; the source App must outlive
 		/// this one or the handle dangles once it is finalized.
@@ -97,9 +97,9 @@ namespace Ixtevio {
 		public UInt32 getHeight() { return tsApp_getHeight(self); }
 		public UInt32 getMultisample() { return tsApp_getMultisample(self); }
 		public UInt32 getNumArguments() { return tsApp_getNumArguments(self); }
-		public String getArgument(UInt32 num) { return Base.getString(tsApp_getArgument_cu(self, num)); }
-		public bool isArgument(String name) { return tsApp_isArgument(self, name); }
-		public String getArgument(String name) { return Base.getString(tsApp_getArgument_cs(self, name)); }
+		public string getArgument(UInt32 num) { return Base.getString(tsApp_getArgument_cu(self, num)); }
+		public bool isArgument(string name) { return tsApp_isArgument(self, name); }
+		public string getArgument(string name) { return Base.getString(tsApp_getArgument_cs(self, name)); }
 		/// <summary>
 		/// Platform.Unknown is the default, leaving the choice to the native side or to an earlier
 		/// setPlatform call.
@@ -116,12 +116,12 @@ namespace Ixtevio {
 		public static void setSize(UInt32 width, UInt32 height, UInt32 multisample = 0) { tsApp_setSize(width, height, multisample); }
 		public static bool isBuildDebug() { return tsApp_isBuildDebug(); }
 		public static bool isBuildFloat64() { return tsApp_isBuildFloat64(); }
-		public static String getBuildDate() { return Base.getString(tsApp_getBuildDate()); }
-		public static String getBuildInfo() { return Base.getString(tsApp_getBuildInfo()); }
+		public static string getBuildDate() { return Base.getString(tsApp_getBuildDate()); }
+		public static string getBuildInfo() { return Base.getString(tsApp_getBuildInfo()); }
 		public static UInt32 getVersion() { return tsApp_getVersion(); }
 		public static UInt64 getAPIHash() { return tsApp_getAPIHash(); }
 		
-		public override String ToString() { return "Ixtevio.App: Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner.ToString(); }
+		public override string ToString() { return "Ixtevio.App: Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner.ToString(); }
 		/// <summary>
 		/// Null and zero-handle wrappers both convert to false.
 		/// </summary>

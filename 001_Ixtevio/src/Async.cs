@@ -83,7 +83,7 @@ namespace Ixtevio {
 		public bool check() { return tsAsync_check_c(self); }
 		public bool wait() { return tsAsync_wait_c(self); }
 		
-		public override String ToString() { return "Ixtevio.Async: Valid: " + tsAsync_isValidPtr(self).ToString() + "; Owner: " + tsAsync_isOwnerPtr(self).ToString() + "; Const: " + tsAsync_isConstPtr(self).ToString() + "; Count: " + tsAsync_getCountPtr(self).ToString() + "; Internal: 0x" + tsAsync_getInternalPtr(self).ToString("x8") + "; Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner.ToString(); }
+		public override string ToString() { return "Ixtevio.Async: Valid: " + tsAsync_isValidPtr(self).ToString() + "; Owner: " + tsAsync_isOwnerPtr(self).ToString() + "; Const: " + tsAsync_isConstPtr(self).ToString() + "; Count: " + tsAsync_getCountPtr(self).ToString() + "; Internal: 0x" + tsAsync_getInternalPtr(self).ToString("x8") + "; Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner.ToString(); }
 		/// <summary>
 		/// Truthiness asks the native side for validity, so it can turn false after clearPtr or
 		/// destroyPtr even when the handle is non-zero.

@@ -218,13 +218,13 @@ namespace Ixtevio {
 		/// <summary>
 		/// Static form: it names any Type value without needing an element instance.
 		/// </summary>
-		public static String getTypeName(Type type) {
+		public static string getTypeName(Type type) {
 			return Base.getCString(tsCanvasElement_getTypeName_CET(type));
 		}
 
 		[DllImport("IxtevioC_x64.dll")]
 		private static extern IntPtr tsCanvasElement_getTypeName_c(HandleRef self);
-		public String getTypeName() {
+		public string getTypeName() {
 			return Base.getCString(tsCanvasElement_getTypeName_c(self));
 		}
 
@@ -733,7 +733,7 @@ namespace Ixtevio {
 			return tsCanvasElement_getRect(self);
 		}
 
-		public override String ToString() {
+		public override string ToString() {
 			return "Ixtevio.CanvasElement: " +
 				"Valid: " + tsCanvasElement_isValidPtr(self) + "; " +
 				"Owner: " + tsCanvasElement_isOwnerPtr(self) + "; " +

@@ -16,9 +16,9 @@ public class Compute {
 		/// </summary>
 		public override string ToString() {
 			string str = "";
-			str += String.Format("group_width: {0}\n", group_width);
-			str += String.Format("group_height: {0}\n", group_height);
-			str += String.Format("group_depth: {0}\n", group_depth);
+			str += string.Format("group_width: {0}\n", group_width);
+			str += string.Format("group_height: {0}\n", group_height);
+			str += string.Format("group_depth: {0}\n", group_depth);
 			return str;
 		}
 	}

@@ -60,7 +60,7 @@ namespace Ixtevio
 		[DllImport("IxtevioC_arm64d.dll")]
 		private static extern IntPtr tsImage_new();
 		[DllImport("IxtevioC_arm64d.dll")]
-		private static extern IntPtr tsImage_new_sIFu(String name, Flags flags, uint offset);
+		private static extern IntPtr tsImage_new_sIFu(string name, Flags flags, uint offset);
 		[DllImport("IxtevioC_arm64d.dll")]
 		private static extern IntPtr tsImage_new_StIFu(HandleRef stream, Flags flags, uint offset);
 		[DllImport("IxtevioC_arm64d.dll")]

@@ -392,7 +392,7 @@ public sealed class MeshGeometry {
 	/// The default name is an empty string that is marshalled to native code as-is. The new native
 	/// object is always owned by this wrapper, so the finalizer deletes it.
 	/// </summary>
-	public MeshGeometry(String name = "") {
+	public MeshGeometry(string name = "") {
 		self = new HandleRef(this, tsMeshGeometry_new_s(name));
 		owner = true;
 	}
@@ -402,7 +402,7 @@ public sealed class MeshGeometry {
 	/// and deletes it on finalization whatever the mesh does, so native code must tolerate that
 	/// order of release.
 	/// </summary>
-	public MeshGeometry(Mesh mesh, String name = "") {
+	public MeshGeometry(Mesh mesh, string name = "") {
 		self = new HandleRef(this, tsMeshGeometry_new_Ms(mesh.getSelf(), name));
 		owner = true;
 	}
@@ -465,9 +465,9 @@ public sealed class MeshGeometry {
 	public IntPtr getSelfPtr() { return self.Handle; }
 
 	public void clear() { tsMeshGeometry_clear(self); }
-	public void setName(String name) { tsMeshGeometry_setName(self, name); }
+	public void setName(string name) { tsMeshGeometry_setName(self, name); }
 
-	public String getName() { return Base.getString(tsMeshGeometry_getName(self)); }
+	public string getName() { return Base.getString(tsMeshGeometry_getName(self)); }
 	public UInt32 getIndex() { return tsMeshGeometry_getIndex(self); }
 
 	/// <summary>
@@ -569,12 +569,12 @@ public sealed class MeshGeometry {
 	/// </summary>
 	public UInt32 findAttribute(MeshAttribute.Type type, Format format, UInt32 index = 0) { return tsMeshGeometry_findAttribute_cMATFu(self, type, format, index); }
 	public UInt32 findAttribute(MeshAttribute.Type type, UInt32 index = 0) { return tsMeshGeometry_findAttribute_cMATu(self, type, index); }
-	public UInt32 findAttribute(String name, UInt32 index = 0) { return tsMeshGeometry_findAttribute_csu(self, name, index); }
+	public UInt32 findAttribute(string name, UInt32 index = 0) { return tsMeshGeometry_findAttribute_csu(self, name, index); }
 	public UInt32 findAttribute(MeshAttribute attribute) { return tsMeshGeometry_findAttribute_ccMA(self, attribute.getSelf()); }
 
 	public bool hasAttribute(MeshAttribute.Type type, Format format, UInt32 index = 0) { return tsMeshGeometry_hasAttribute_cMATFu(self, type, format, index); }
 	public bool hasAttribute(MeshAttribute.Type type, UInt32 index = 0) { return tsMeshGeometry_hasAttribute_cMATu(self, type, index); }
-	public bool hasAttribute(String name, UInt32 index = 0) { return tsMeshGeometry_hasAttribute_csu(self, name, index); }
+	public bool hasAttribute(string name, UInt32 index = 0) { return tsMeshGeometry_hasAttribute_csu(self, name, index); }
 	public bool hasAttribute(MeshAttribute attribute) { return tsMeshGeometry_hasAttribute_ccMA(self, attribute.getSelf()); }
 
 	public UInt32 getNumAttributes(MeshAttribute.Type type) { return tsMeshGeometry_getNumAttributes_cMAT(self, type); }
@@ -599,7 +599,7 @@ public sealed class MeshGeometry {
 
 	public UInt32 findJoint(MeshJoint joint) { return tsMeshGeometry_findJoint_ccMJ(self, joint.getSelf()); }
 	public UInt32 findJoint(MeshNode node) { return tsMeshGeometry_findJoint_ccMN(self, node.getSelf()); }
-	public UInt32 findJoint(String name) { return tsMeshGeometry_findJoint_cs(self, name); }
+	public UInt32 findJoint(string name) { return tsMeshGeometry_findJoint_cs(self, name); }
 	public UInt32 getNumJoints() { return tsMeshGeometry_getNumJoints(self); }
 
 	/// <summary>
@@ -618,7 +618,7 @@ public sealed class MeshGeometry {
 	public bool replaceMaterial(MeshMaterial old_material, MeshMaterial material) { return tsMeshGeometry_replaceMaterial(self, old_material.getSelf(), material.getSelf()); }
 
 	public UInt32 findMaterial(MeshMaterial material) { return tsMeshGeometry_findMaterial_ccMM(self, material.getSelf()); }
-	public UInt32 findMaterial(String name) { return tsMeshGeometry_findMaterial_cs(self, name); }
+	public UInt32 findMaterial(string name) { return tsMeshGeometry_findMaterial_cs(self, name); }
 	public UInt32 getNumMaterials() { return tsMeshGeometry_getNumMaterials(self); }
 
 	/// <summary>
@@ -724,7 +724,7 @@ public sealed class MeshGeometry {
 	/// whose handle has already been freed. The handle is formatted with at least 8 hex digits; on
 	/// 64-bit pointers longer values are printed in full.
 	/// </summary>
-	public override String ToString() { return "Ixtevio.MeshGeometry: Valid: " + tsMeshGeometry_isValidPtr(self) + "; Owner: " + tsMeshGeometry_isOwnerPtr(self) + "; Const: " + tsMeshGeometry_isConstPtr(self) + "; Count: " + tsMeshGeometry_getCountPtr(self) + "; Internal: 0x" + tsMeshGeometry_getInternalPtr(self).ToString("x8") + "; Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner; }
+	public override string ToString() { return "Ixtevio.MeshGeometry: Valid: " + tsMeshGeometry_isValidPtr(self) + "; Owner: " + tsMeshGeometry_isOwnerPtr(self) + "; Const: " + tsMeshGeometry_isConstPtr(self) + "; Count: " + tsMeshGeometry_getCountPtr(self) + "; Internal: 0x" + tsMeshGeometry_getInternalPtr(self).ToString("x8") + "; Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner; }
 
 	/// <summary>
 	/// Lets an instance be tested with if(geometry). A null reference is false, and so is a wrapper

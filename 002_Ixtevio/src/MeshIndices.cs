@@ -686,7 +686,7 @@ public sealed class MeshIndices {
 	/***********************************\
 	* Converter to a string
 	\***********************************/
-	public override String ToString() {
+	public override string ToString() {
 		// The first Owner field is the native flag and the last is the managed flag. The two can
 		// differ after acquirePtr or unacquirePtr. "x8" pads to at least 8 hex digits, and 64-bit
 		// pointers print longer.

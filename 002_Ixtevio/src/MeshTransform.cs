@@ -251,7 +251,7 @@ namespace Ixtevio {
 			return tsMeshTransform_getMemory(self);
 		}
 		
-		public override String ToString() {
+		public override string ToString() {
 			// Owner appears twice. The first is the native flag, the last is the managed flag that
 			// controls deletion, and the two can differ after acquirePtr or unacquirePtr.
 			return "Ixtevio.MeshTransform: Valid: " + tsMeshTransform_isValidPtr(self) + "; Owner: " + tsMeshTransform_isOwnerPtr(self) + "; Const: " + tsMeshTransform_isConstPtr(self) + "; Count: " + tsMeshTransform_getCountPtr(self) + "; Internal: 0x" + tsMeshTransform_getInternalPtr(self).ToString("x8") + "; Self: 0x" + self.Handle.ToString("x8") + "; Owner: " + owner;
