@@ -1,0 +1,163 @@
+/* Plain stand-in for the Ixtevio engine's native library (IxtevioC), which is not to be had here.
+ *
+ * It is not the engine: it exports only the entry points that the example and the tests call. Each
+ * object is a small C struct behind its handle; what a setter is given, its getter returns; the app
+ * keeps the argv it is given; the window's main loop calls its callback once a frame until the callback
+ * returns false or the stand-in closes the window by itself after a few frames; nothing is drawn; Log
+ * prints its text to standard output. The real engine library replaces it.
+ */
+
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+/* frames that the main loop runs before the stand-in closes the window by itself */
+#define NUM_FRAMES		3
+
+/* size of a window, which the stand-in does not change */
+#define WINDOW_WIDTH	1280
+#define WINDOW_HEIGHT	720
+
+typedef unsigned int uint;
+
+static char *copy_string(const char *str) {
+	return strdup(str ? str : "");
+}
+
+/* App
+ */
+typedef struct {
+	int argc;
+	char **argv;
+	uint platform;
+	uint device;
+} App;
+
+void *tsApp_new(int argc, char **argv) {
+	App *app = calloc(1, sizeof(App));
+	app->argc = argc;
+	app->argv = calloc(argc, sizeof(char*));
+	for(int i = 0; i < argc; i++) app->argv[i] = copy_string(argv[i]);
+	return app;
+}
+
+void tsApp_delete(App *app) {
+	for(int i = 0; i < app->argc; i++) free(app->argv[i]);
+	free(app->argv);
+	free(app);
+}
+
+int tsApp_create(App *app, uint platform, uint version) {
+	(void)version;
+	app->platform = platform;
+	return 1;
+}
+
+uint tsApp_getPlatform(App *app) { return app->platform; }
+uint tsApp_getDevice(App *app) { return app->device; }
+uint tsApp_getNumArguments(App *app) { return (uint)app->argc; }
+
+const char *tsApp_getArgument_cu(App *app, uint num) {
+	return (num < (uint)app->argc) ? app->argv[num] : NULL;
+}
+
+/* Window
+ */
+typedef struct {
+	uint platform;
+	uint index;
+	uint flags;
+	char *title;
+} Window;
+
+typedef int (*MainLoopCallback)(void *data);
+
+void *tsWindow_new_Pu(uint platform, uint index) {
+	Window *window = calloc(1, sizeof(Window));
+	window->platform = platform;
+	window->index = index;
+	return window;
+}
+
+void tsWindow_delete(Window *window) {
+	free(window->title);
+	free(window);
+}
+
+int tsWindow_isValidPtr(Window *window) { return window != NULL; }
+
+int tsWindow_create_sWF(Window *window, const char *title, uint flags) {
+	free(window->title);
+	window->title = copy_string(title);
+	window->flags = flags;
+	return 1;
+}
+
+const char *tsWindow_getTitle(Window *window) { return window->title; }
+uint tsWindow_getWidth(Window *window) { (void)window; return WINDOW_WIDTH; }
+uint tsWindow_getHeight(Window *window) { (void)window; return WINDOW_HEIGHT; }
+
+void tsWindow_update(int wait) { (void)wait; }
+
+int tsWindow_present(Window *window) { return window->title != NULL; }
+
+int tsWindow_run(Window *window, MainLoopCallback func, void *data) {
+	(void)window;
+	if(func == NULL) return 0;
+	for(int frame = 0; frame < NUM_FRAMES; frame++) {
+		if(!func(data)) break;
+	}
+	return 1;
+}
+
+/* Device
+ */
+typedef struct {
+	Window *window;
+} Device;
+
+void *tsDevice_new_W(Window *window) {
+	Device *device = calloc(1, sizeof(Device));
+	device->window = window;
+	return device;
+}
+
+void tsDevice_delete(Device *device) { free(device); }
+int tsDevice_isValidPtr(Device *device) { return device != NULL; }
+const char *tsDevice_getName(Device *device) { (void)device; return "IxtevioC stand-in"; }
+
+/* Target
+ */
+typedef struct {
+	int begun;
+} Target;
+
+void *tsDevice_createTarget_cW(Device *device, Window *window) {
+	(void)device;
+	(void)window;
+	return calloc(1, sizeof(Target));
+}
+
+void tsTarget_delete(Target *target) { free(target); }
+int tsTarget_isValidPtr(Target *target) { return target != NULL; }
+int tsTarget_isOwnerPtr(Target *target) { return target != NULL; }
+
+int tsTarget_begin(Target *target) {
+	if(target->begun) return 0;
+	target->begun = 1;
+	return 1;
+}
+
+void tsTarget_end(Target *target) { target->begun = 0; }
+
+/* Log
+ */
+void tsLog_print_s(const char *str) {
+	printf("%s\n", str);
+	fflush(stdout);
+}
+
+void tsLog_print_LLs(uint level, const char *str) {
+	(void)level;
+	tsLog_print_s(str);
+}
