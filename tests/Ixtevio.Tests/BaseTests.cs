@@ -17,8 +17,18 @@ public class BaseTests {
 	}
 	
 	[Fact]
-	public void getArgsLeadsWithProgramName() {
-		string[] args = Base.getArgs(new string[] { "-a", "b" });
-		Assert.Equal(new string[] { Environment.GetCommandLineArgs()[0], "-a", "b" }, args);
+	public void getDataAndSetDataCopyElementsAtTheirSize() {
+		Origin[] src = { new Origin { x = 1, y = 2, z = 3 }, new Origin { x = 4, y = 5, z = 6 } };
+		int size = Marshal.SizeOf<Origin>();
+		IntPtr ptr = Marshal.AllocHGlobal(size * src.Length);
+		try {
+			Base.getData(src, ptr, size);
+			Assert.Equal(4, Marshal.ReadInt32(ptr, size));
+			Origin[] dest = new Origin[2];
+			Base.setData(ref dest, ptr, size);
+			Assert.Equal(src, dest);
+		} finally {
+			Marshal.FreeHGlobal(ptr);
+		}
 	}
 }
