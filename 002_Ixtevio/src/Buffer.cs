@@ -7,7 +7,6 @@ namespace Ixtevio {
 	/// from it.
 	/// </summary>
 	public class Buffer {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsBuffer_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsBuffer_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsBuffer_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -22,9 +21,10 @@ namespace Ixtevio {
 		/// </summary>
 		protected HandleRef self;
 		protected bool owner;
-		public Buffer() {
-			self = new HandleRef(this, tsBuffer_new());
-			owner = true;
+		/// <summary>
+		/// For the backend classes, whose constructors set self and owner themselves.
+		/// </summary>
+		protected Buffer() {
 		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.

@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps a native table of buffers.
 	/// </summary>
 	public sealed class BufferTable {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsBufferTable_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsBufferTable_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsBufferTable_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -15,10 +14,6 @@ namespace Ixtevio {
 		/// </summary>
 		private HandleRef self;
 		private bool owner;
-		public BufferTable() {
-			self = new HandleRef(this, tsBufferTable_new());
-			owner = true;
-		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.
 		/// </summary>

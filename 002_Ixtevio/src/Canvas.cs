@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps a native canvas, which holds the elements that Control and CanvasElement draw.
 	/// </summary>
 	public sealed class Canvas {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsCanvas_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsCanvas_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsCanvas_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -15,10 +14,6 @@ namespace Ixtevio {
 		/// </summary>
 		private HandleRef self;
 		private bool owner;
-		public Canvas() {
-			self = new HandleRef(this, tsCanvas_new());
-			owner = true;
-		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.
 		/// </summary>

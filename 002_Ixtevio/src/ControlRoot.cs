@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps the native root control, which holds a window's controls.
 	/// </summary>
 	public sealed class ControlRoot {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsControlRoot_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsControlRoot_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsControlRoot_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -15,10 +14,6 @@ namespace Ixtevio {
 		/// </summary>
 		private HandleRef self;
 		private bool owner;
-		public ControlRoot() {
-			self = new HandleRef(this, tsControlRoot_new());
-			owner = true;
-		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.
 		/// </summary>

@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps a native material of a mesh.
 	/// </summary>
 	public sealed class MeshMaterial {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsMeshMaterial_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsMeshMaterial_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsMeshMaterial_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -15,10 +14,6 @@ namespace Ixtevio {
 		/// </summary>
 		private HandleRef self;
 		private bool owner;
-		public MeshMaterial() {
-			self = new HandleRef(this, tsMeshMaterial_new());
-			owner = true;
-		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.
 		/// </summary>

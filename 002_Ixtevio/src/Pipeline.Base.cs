@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps a native graphics pipeline; D3D12Pipeline, MTLPipeline and FUPipeline derive from it.
 	/// </summary>
 	public class Pipeline {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsPipeline_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsPipeline_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsPipeline_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -65,9 +64,10 @@ namespace Ixtevio {
 		/// </summary>
 		protected HandleRef self;
 		protected bool owner;
-		public Pipeline() {
-			self = new HandleRef(this, tsPipeline_new());
-			owner = true;
+		/// <summary>
+		/// For the backend classes, whose constructors set self and owner themselves.
+		/// </summary>
+		protected Pipeline() {
 		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.

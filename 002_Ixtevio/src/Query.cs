@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps a native query of a device.
 	/// </summary>
 	public sealed class Query {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsQuery_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsQuery_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsQuery_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -20,10 +19,6 @@ namespace Ixtevio {
 		/// </summary>
 		private HandleRef self;
 		private bool owner;
-		public Query() {
-			self = new HandleRef(this, tsQuery_new());
-			owner = true;
-		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.
 		/// </summary>

@@ -6,7 +6,6 @@ namespace Ixtevio {
 	/// Wraps a native ray tracing structure; D3D12Tracing, FUTracing, MTLTracing and VKTracing derive from it.
 	/// </summary>
 	public class Tracing {
-		[DllImport("IxtevioC_arm64d")] private static extern IntPtr tsTracing_new();
 		[DllImport("IxtevioC_arm64d")] private static extern void tsTracing_delete(HandleRef self);
 		[DllImport("IxtevioC_arm64d")] private static extern bool tsTracing_isOwnerPtr(HandleRef self);
 		/// <summary>
@@ -32,9 +31,10 @@ namespace Ixtevio {
 		/// </summary>
 		protected HandleRef self;
 		protected bool owner;
-		public Tracing() {
-			self = new HandleRef(this, tsTracing_new());
-			owner = true;
+		/// <summary>
+		/// For the backend classes, whose constructors set self and owner themselves.
+		/// </summary>
+		protected Tracing() {
 		}
 		/// <summary>
 		/// Wraps an existing native pointer; ownership is asked of the native side.
