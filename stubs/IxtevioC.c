@@ -64,19 +64,15 @@ const char *tsApp_getArgument_cu(App *app, uint num) {
 /* Window
  */
 typedef struct {
-	uint platform;
-	uint index;
-	uint flags;
 	char *title;
 } Window;
 
 typedef int (*MainLoopCallback)(void *data);
 
 void *tsWindow_new_Pu(uint platform, uint index) {
-	Window *window = calloc(1, sizeof(Window));
-	window->platform = platform;
-	window->index = index;
-	return window;
+	(void)platform;
+	(void)index;
+	return calloc(1, sizeof(Window));
 }
 
 void tsWindow_delete(Window *window) {
@@ -87,9 +83,9 @@ void tsWindow_delete(Window *window) {
 int tsWindow_isValidPtr(Window *window) { return window != NULL; }
 
 int tsWindow_create_sWF(Window *window, const char *title, uint flags) {
+	(void)flags;
 	free(window->title);
 	window->title = copy_string(title);
-	window->flags = flags;
 	return 1;
 }
 
