@@ -99,7 +99,7 @@ namespace Ixtevio {
 		/// Same contract as setVertices. The count again comes from the array length.
 		/// </summary>
 		public void addVertices(CanvasVertex[] vertices) { tsCanvasMesh_addVertices(self, vertices, (uint)vertices.Length); }
-		public CanvasVertex[] getVertices() { return tsCanvasMesh_getVertices_c(self); }
+		public CanvasVertex[] getVertices() { CanvasVertex[] ret = new CanvasVertex[getNumVertices()]; Base.setData(ref ret, tsCanvasMesh_getVertices_c(self), Marshal.SizeOf<CanvasVertex>()); return ret; }
 		
 		/// <summary>
 		/// The vertex is passed by reference with in. The index is forwarded unchecked on the
@@ -160,7 +160,7 @@ namespace Ixtevio {
 		/// Same contract as setIndices: the caller's count is forwarded as is.
 		/// </summary>
 		public void addIndices(UInt32[] indices, uint num_indices) { tsCanvasMesh_addIndices_upu(self, indices, num_indices); }
-		public UInt32[] getIndices() { return tsCanvasMesh_getIndices_c(self); }
+		public UInt32[] getIndices() { UInt32[] ret = new UInt32[getNumIndices()]; Base.setData(ref ret, tsCanvasMesh_getIndices_c(self), sizeof(UInt32)); return ret; }
 		
 		public void setIndex(uint index, uint value) { tsCanvasMesh_setIndex(self, index, value); }
 		public uint getIndex(uint index) { return tsCanvasMesh_getIndex(self, index); }
@@ -296,7 +296,7 @@ namespace Ixtevio {
 		static extern void tsCanvasMesh_addVertices(HandleRef self, CanvasVertex[] vertices, uint num_vertices);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsCanvasMesh_getVertices_c")]
-		static extern CanvasVertex[] tsCanvasMesh_getVertices_c(HandleRef self);
+		static extern IntPtr tsCanvasMesh_getVertices_c(HandleRef self);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsCanvasMesh_setVertex")]
 		static extern void tsCanvasMesh_setVertex(HandleRef self, uint index, in CanvasVertex vertex);
@@ -371,7 +371,7 @@ namespace Ixtevio {
 		static extern void tsCanvasMesh_addIndices_upu(HandleRef self, [MarshalAs(UnmanagedType.LPArray, ArraySubType=UnmanagedType.U4, SizeParamIndex=2)] uint[] indices, uint num_indices);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsCanvasMesh_getIndices_c")]
-		static extern uint[] tsCanvasMesh_getIndices_c(HandleRef self);
+		static extern IntPtr tsCanvasMesh_getIndices_c(HandleRef self);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsCanvasMesh_setIndex")]
 		static extern void tsCanvasMesh_setIndex(HandleRef self, uint index, uint value);

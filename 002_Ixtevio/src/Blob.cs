@@ -100,13 +100,8 @@ public sealed class Blob : Stream {
 	private static extern bool tsBlob_setData_cB(
 		HandleRef			self,
 		HandleRef			blob);
-	/// <summary>
-	/// The return is marshaled with SizeConst = 1, so the managed array built from the native
-	/// pointer has a fixed length of one element, not the blob's size.
-	/// </summary>
 	[DllImport("IxtevioC_arm64d.dll")]
-	[return: MarshalAs(UnmanagedType.LPArray, SizeConst = 1)]
-	private static extern byte[] tsBlob_getData_c(HandleRef self);
+	private static extern IntPtr tsBlob_getData_c(HandleRef self);
 	[DllImport("IxtevioC_arm64d.dll")]
 	private static extern IntPtr tsBlob_encodeBase64(
 		HandleRef			self,
@@ -253,7 +248,9 @@ public sealed class Blob : Stream {
 	}
 	
 	public byte[] getData() {
-		return tsBlob_getData_c(self);
+		byte[] ret = new byte[getSize()];
+		Marshal.Copy(tsBlob_getData_c(self), ret, 0, ret.Length);
+		return ret;
 	}
 	
 	/// <summary>

@@ -62,7 +62,7 @@ namespace Ixtevio {
 		/// </summary>
 		[DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasShape_setPositions(HandleRef self, Vector3f[] positions, uint num_positions);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasShape_addPositions(HandleRef self, Vector3f[] positions, uint num_positions);
-		[DllImport("IxtevioC_arm64d.dll")] private static extern Vector3f[] tsCanvasShape_getPositions_c(HandleRef self);
+		[DllImport("IxtevioC_arm64d.dll")] private static extern IntPtr tsCanvasShape_getPositions_c(HandleRef self);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasShape_setPosition_ucV3(HandleRef self, uint index, in Vector3f position);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasShape_setPosition_ufff(HandleRef self, uint index, float x, float y, float z);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern Vector3f tsCanvasShape_getPosition_cu(HandleRef self, uint index);
@@ -160,7 +160,7 @@ namespace Ixtevio {
 		public void addPositions(Vector3f[] positions) { tsCanvasShape_addPositions(self, positions, (uint)positions.Length); }
 
 		// getting positions
-		public Vector3f[] getPositions() { return tsCanvasShape_getPositions_c(self); }
+		public Vector3f[] getPositions() { Vector3f[] ret = new Vector3f[getNumPositions()]; Base.setData(ref ret, tsCanvasShape_getPositions_c(self), Marshal.SizeOf<Vector3f>()); return ret; }
 
 		// setting a point
 		public void setPosition(uint index, in Vector3f position) { tsCanvasShape_setPosition_ucV3(self, index, in position); }

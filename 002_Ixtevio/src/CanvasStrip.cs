@@ -45,7 +45,7 @@ public sealed class CanvasStrip : CanvasElement {
     [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern uint tsCanvasStrip_getNumPositions(System.Runtime.InteropServices.HandleRef self);
     [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasStrip_setPositions(System.Runtime.InteropServices.HandleRef self, Vector3f[] positions, uint num_positions);
     [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasStrip_addPositions(System.Runtime.InteropServices.HandleRef self, Vector3f[] positions, uint num_positions);
-    [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern Vector3f[] tsCanvasStrip_getPositions_c(System.Runtime.InteropServices.HandleRef self);
+    [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern System.IntPtr tsCanvasStrip_getPositions_c(System.Runtime.InteropServices.HandleRef self);
     [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasStrip_setPosition_ucV3(System.Runtime.InteropServices.HandleRef self, uint index, in Vector3f position);
     [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern void tsCanvasStrip_setPosition_ufff(System.Runtime.InteropServices.HandleRef self, uint index, float x, float y, float z);
     [System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll")] private static extern Vector3f tsCanvasStrip_getPosition_cu(System.Runtime.InteropServices.HandleRef self, uint index);
@@ -201,7 +201,9 @@ public sealed class CanvasStrip : CanvasElement {
         tsCanvasStrip_addPositions(self, positions, (uint)positions.Length);
     }
     public Vector3f[] getPositions() {
-        return tsCanvasStrip_getPositions_c(self);
+        Vector3f[] ret = new Vector3f[getNumPositions()];
+        Base.setData(ref ret, tsCanvasStrip_getPositions_c(self), System.Runtime.InteropServices.Marshal.SizeOf<Vector3f>());
+        return ret;
     }
 
     public void setPosition(uint index, in Vector3f position) {

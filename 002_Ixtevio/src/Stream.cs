@@ -177,7 +177,9 @@ namespace Ixtevio
 		
 		public byte[] getData()
 		{
-			return tsStream_getData(self);
+			byte[] ret = new byte[getSize()];
+			Marshal.Copy(tsStream_getData(self), ret, 0, ret.Length);
+			return ret;
 		}
 		
 		public ulong read(IntPtr dest, ulong size)
@@ -971,11 +973,8 @@ namespace Ixtevio
 		[DllImport("IxtevioC_arm64d.dll")]
 		private static extern bool tsStream_seekCur(HandleRef self, long offset);
 		
-		/// <summary>
-		/// A byte[] return is marshalled by the runtime, not by Base.getString.
-		/// </summary>
 		[DllImport("IxtevioC_arm64d.dll")]
-		private static extern byte[] tsStream_getData(HandleRef self);
+		private static extern IntPtr tsStream_getData(HandleRef self);
 		
 		[DllImport("IxtevioC_arm64d.dll")]
 		private static extern ulong tsStream_read(HandleRef self, IntPtr dest, ulong size);

@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Ixtevio;
+using Xunit;
+
+public class EngineTests {
+	
+	// The entry points that return an array whose length their class does not give (README).
+	static readonly string[] arrayReturns = {
+		"tsImage_getData_ccS", "tsImage_getData_ccOcS", "tsImageSampler_getData_c",
+		"tsCUBuffer_getBufferData", "tsHIPBuffer_getBufferData",
+		"tsD3D11Target_getRenderTargetViews", "tsD3D12Target_getRenderTargetViews",
+	};
+	
+	[Fact]
+	public void everyEntryPointMarshalsAndBindsTheLibrary() {
+		MethodInfo[] methods = typeof(Base).Assembly.GetTypes()
+			.SelectMany(type => type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly))
+			.Where(method => (method.Attributes & MethodAttributes.PinvokeImpl) != 0).ToArray();
+		Assert.NotEmpty(methods);
+		string[] failed = methods.Where(method => {
+			try {
+				Marshal.Prelink(method);
+			} catch(EntryPointNotFoundException) {
+			} catch(Exception e) when(e is MarshalDirectiveException || e is DllNotFoundException) {
+				return true;
+			}
+			return false;
+		}).Select(method => method.Name).Where(name => !arrayReturns.Contains(name)).ToArray();
+		Assert.Empty(failed);
+	}
+}
