@@ -97,7 +97,7 @@ public sealed class CanvasStrip : CanvasElement {
 	[DllImport("IxtevioC_x64.dll", EntryPoint = "tsCanvasStrip_addPositions")]
 	private static extern void tsCanvasStrip_addPositions(HandleRef self, Vector3f[] positions, uint num_positions);
 	[DllImport("IxtevioC_x64.dll", EntryPoint = "tsCanvasStrip_getPositions_c")]
-	private static extern Vector3f[] tsCanvasStrip_getPositions_c(HandleRef self);
+	private static extern IntPtr tsCanvasStrip_getPositions_c(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", EntryPoint = "tsCanvasStrip_setPosition_ucV3")]
 	private static extern void tsCanvasStrip_setPosition_ucV3(HandleRef self, uint index, in Vector3f position);
 	[DllImport("IxtevioC_x64.dll", EntryPoint = "tsCanvasStrip_setPosition_ufff")]
@@ -293,10 +293,15 @@ public sealed class CanvasStrip : CanvasElement {
 	 *  \return positions of shape
 	 */
 	public Vector3f[] getPositions() {
-		// The array is built by the marshaller from the native return value. Writing to its
+		// The array is copied from the native positions. Writing to its
 		// elements does not call setPosition, so use setPosition or setPositions to change the
 		// strip.
-		return tsCanvasStrip_getPositions_c(self);
+		uint num_positions = tsCanvasStrip_getNumPositions(self);
+		IntPtr data = tsCanvasStrip_getPositions_c(self);
+		Vector3f[] positions = new Vector3f[num_positions];
+		int size = Marshal.SizeOf<Vector3f>();
+		for(int i = 0; i < positions.Length; i++) positions[i] = Marshal.PtrToStructure<Vector3f>(IntPtr.Add(data, i * size));
+		return positions;
 	}
 
 	/** \brief setPosition_index_v() method
