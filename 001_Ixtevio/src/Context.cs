@@ -17,6 +17,7 @@ namespace Ixtevio {
 		protected bool owner;
 
 		public Context() { self = new HandleRef(this, tsContext_new()); owner = true; }
+		protected Context(bool owner) { this.owner = owner; }
 		/// <summary>
 		/// The index is passed to native code unchanged. The default uint.MaxValue is forwarded as
 		/// is when no index is given.
@@ -128,9 +129,10 @@ namespace Ixtevio {
 	/// </summary>
 	public sealed class D3D12Context : Context {
 
-		public D3D12Context() { self = new HandleRef(this, tsD3D12Context_new()); owner = true; }
-		public D3D12Context(D3D12Context ptr) { self = new HandleRef(this, tsD3D12Context_copyPtr(ptr.getSelf())); owner = true; }
-		public D3D12Context(IntPtr ptr) { self = new HandleRef(this, ptr); owner = tsD3D12Context_isOwnerPtr(self); }
+		public D3D12Context() : base(false) { self = new HandleRef(this, tsD3D12Context_new()); owner = true; }
+		public D3D12Context(D3D12Context ptr) : base(false) { self = new HandleRef(this, tsD3D12Context_copyPtr(ptr.getSelf())); owner = true; }
+		public D3D12Context(IntPtr ptr) : base(false) { self = new HandleRef(this, ptr); owner = tsD3D12Context_isOwnerPtr(self); }
+		~D3D12Context() { if(owner) tsD3D12Context_delete(self); owner = false; }
 
 		[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsD3D12Context_new();
 		[DllImport("IxtevioC_x64.dll")] private static extern void tsD3D12Context_delete(HandleRef self);
@@ -153,10 +155,10 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsD3D12Context_baseContextPtr(HandleRef self);
 
 		/// <summary>
-		/// The owner flag is not set here, so it keeps its default of false and the finalizer never
+		/// The base constructor sets the owner flag to false, so the finalizer never
 		/// deletes the cast handle.
 		/// </summary>
-		public D3D12Context(Context ptr) { self = new HandleRef(this, tsD3D12Context_castContextPtr(ptr.getSelf())); }
+		public D3D12Context(Context ptr) : base(false) { self = new HandleRef(this, tsD3D12Context_castContextPtr(ptr.getSelf())); }
 		/// <summary>
 		/// The base pointer is wrapped through the IntPtr constructor, so the returned Context owns
 		/// it only if the native side reports ownership.
@@ -217,9 +219,10 @@ namespace Ixtevio {
 	/// </summary>
 	public sealed class D3D11Context : Context {
 
-		public D3D11Context() { self = new HandleRef(this, tsD3D11Context_new()); owner = true; }
-		public D3D11Context(D3D11Context ptr) { self = new HandleRef(this, tsD3D11Context_copyPtr(ptr.getSelf())); owner = true; }
-		public D3D11Context(IntPtr ptr) { self = new HandleRef(this, ptr); owner = tsD3D11Context_isOwnerPtr(self); }
+		public D3D11Context() : base(false) { self = new HandleRef(this, tsD3D11Context_new()); owner = true; }
+		public D3D11Context(D3D11Context ptr) : base(false) { self = new HandleRef(this, tsD3D11Context_copyPtr(ptr.getSelf())); owner = true; }
+		public D3D11Context(IntPtr ptr) : base(false) { self = new HandleRef(this, ptr); owner = tsD3D11Context_isOwnerPtr(self); }
+		~D3D11Context() { if(owner) tsD3D11Context_delete(self); owner = false; }
 
 		[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsD3D11Context_new();
 		[DllImport("IxtevioC_x64.dll")] private static extern void tsD3D11Context_delete(HandleRef self);
@@ -242,10 +245,10 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsD3D11Context_baseContextPtr(HandleRef self);
 
 		/// <summary>
-		/// The owner flag is not set here, so it keeps its default of false and the finalizer never
+		/// The base constructor sets the owner flag to false, so the finalizer never
 		/// deletes the cast handle.
 		/// </summary>
-		public D3D11Context(Context ptr) { self = new HandleRef(this, tsD3D11Context_castContextPtr(ptr.getSelf())); }
+		public D3D11Context(Context ptr) : base(false) { self = new HandleRef(this, tsD3D11Context_castContextPtr(ptr.getSelf())); }
 		/// <summary>
 		/// The base pointer is wrapped through the IntPtr constructor, so the returned Context owns
 		/// it only if the native side reports ownership.
