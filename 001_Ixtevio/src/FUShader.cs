@@ -25,7 +25,7 @@ public sealed class FUShader : Shader {
 		// its own. The bool tells the native side whether the fused shader takes ownership of the
 		// listed stages.
 		self = new HandleRef(this, tsFUShader_new_cASb(list_shaders, (uint)shaders.Length, owner));
-		owner = true;
+		this.owner = true;
 	}
 	public FUShader(FUShader ptr) {
 		// The native copyPtr gives this wrapper its own reference to the same native object, so
