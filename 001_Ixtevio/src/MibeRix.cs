@@ -327,7 +327,7 @@ namespace Ixtevio {
 		private static extern bool tsBoundRectd_inside(in Ixtevio.BoundRectd br, in Ixtevio.BoundRectd r);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsBoundRectd_distance")]
-		private static extern float tsBoundRectd_distance(in Ixtevio.BoundRectd br, in Ixtevio.Vector2d v);
+		private static extern double tsBoundRectd_distance(in Ixtevio.BoundRectd br, in Ixtevio.Vector2d v);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsMatrix4x3d_mul_br")]
 		private static extern System.IntPtr tsMatrix4x3d_mul_br(ref Ixtevio.BoundRectd ret, in Ixtevio.Matrix4x3d m, in Ixtevio.BoundRectd r);
@@ -535,7 +535,7 @@ namespace Ixtevio {
 		private static extern bool tsBoundCircled_inside(in Ixtevio.BoundCircled bc, in Ixtevio.BoundCircled c);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsBoundCircled_distance")]
-		private static extern float tsBoundCircled_distance(in Ixtevio.BoundCircled bc, in Ixtevio.Vector2d v);
+		private static extern double tsBoundCircled_distance(in Ixtevio.BoundCircled bc, in Ixtevio.Vector2d v);
 		
 		[DllImport("IxtevioC_x64.dll", EntryPoint="tsMatrix4x3d_mul_bc")]
 		private static extern System.IntPtr tsMatrix4x3d_mul_bc(ref Ixtevio.BoundCircled ret, in Ixtevio.Matrix4x3d m, in Ixtevio.BoundCircled c);
