@@ -189,20 +189,24 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_x64.dll")] private static extern bool tsSocketSSL_load_s(HandleRef self, string name);
 		[DllImport("IxtevioC_x64.dll")] private static extern bool tsSocketSSL_load_cS(HandleRef self, HandleRef name);
 		[DllImport("IxtevioC_x64.dll")] private static extern bool tsSocketSSL_isConnected(HandleRef self);
+		[DllImport("IxtevioC_x64.dll")] private static extern void tsSocket_delete(HandleRef self);
 		/// <summary>
-		/// The base constructor runs first and creates and assigns a plain stream socket. Both self
-		/// and owner are then set again here, so every call on this object goes to the SSL native
-		/// object.
+		/// The base constructor runs first and creates and assigns a plain stream socket, which is
+		/// released here. Both self and owner are then set again, so every call on this object goes
+		/// to the SSL native object.
 		/// </summary>
 		public SocketSSL() : base(Socket.Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, tsSocketSSL_new());
 			owner = true;
 		}
 		public SocketSSL(SocketSSL ptr) : base(Socket.Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, tsSocketSSL_copyPtr(ptr.getSelf()));
 			owner = true;
 		}
 		public SocketSSL(System.IntPtr ptr) : base(Socket.Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, ptr);
 			owner = tsSocketSSL_isOwnerPtr(self);
 		}
@@ -211,6 +215,7 @@ namespace Ixtevio {
 		/// owner, so it keeps whatever value the base constructor left.
 		/// </summary>
 		public SocketSSL(Socket ptr) : base(Socket.Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, tsSocketSSL_castSocketPtr(ptr.getSelf()));
 		}
 		/// <summary>
