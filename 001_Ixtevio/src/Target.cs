@@ -35,7 +35,7 @@ public class Target {
 	/// <summary>
 	/// Creates a fresh native target that this wrapper owns.
 	/// </summary>
-	public Target() { self = new HandleRef(this, tsTarget_new()); owner = true; }
+	public Target() { if(this is D3D12Target) return; self = new HandleRef(this, tsTarget_new()); owner = true; }
 	/// <summary>
 	/// Wraps a native copy of the given target's pointer and owns that copy. The source wrapper
 	/// keeps its own ownership.
@@ -372,8 +372,8 @@ public sealed class D3D12Target : Target {
 	/// <summary>
 	/// Returns one value per render target view as an unsigned 64-bit handle.
 	/// </summary>
-	public ulong[] getRenderTargetViews() { return tsD3D12Target_getRenderTargetViews(self); }
-	[DllImport("IxtevioC_x64.dll")] private static extern ulong[] tsD3D12Target_getRenderTargetViews(HandleRef self);
+	public ulong[] getRenderTargetViews() { long[] views = new long[getNumTargets()]; if(views.Length > 0) Marshal.Copy(tsD3D12Target_getRenderTargetViews(self), views, 0, views.Length); return Array.ConvertAll(views, v => (ulong)v); }
+	[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsD3D12Target_getRenderTargetViews(HandleRef self);
 	
 	public ulong getDepthStencilView() { return tsD3D12Target_getDepthStencilView(self); }
 	[DllImport("IxtevioC_x64.dll")] private static extern ulong tsD3D12Target_getDepthStencilView(HandleRef self);
