@@ -88,7 +88,7 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundBoxd_inside", ExactSpelling = true)]
 		extern static bool tsBoundBoxd_inside(in BoundBoxd br, in BoundBoxd b);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundBoxd_distance", ExactSpelling = true)]
-		extern static Single tsBoundBoxd_distance(in BoundBoxd br, in Vector3d v);
+		extern static Double tsBoundBoxd_distance(in BoundBoxd br, in Vector3d v);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsMatrix4x3d_mul_bb", ExactSpelling = true)]
 		extern static System.IntPtr tsMatrix4x3d_mul_bb(ref BoundBoxd ret, in Matrix4x3d m, in BoundBoxd b);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsMatrix4x4d_mul_bb", ExactSpelling = true)]
