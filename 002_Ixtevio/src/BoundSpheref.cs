@@ -46,23 +46,23 @@ namespace Ixtevio {
 		/// Grows the sphere in place through ref this. On a readonly field or other defensive copy,
 		/// only the copy changes.
 		/// </summary>
-		public void expand(in Vector2d v) {tsBoundSpheref_expand1(ref this, in v);}
+		public void expand(in Vector3f v) {tsBoundSpheref_expand1(ref this, in v);}
 		public void expand(in BoundSpheref s) {tsBoundSpheref_expand(ref this, in s);}
 		
 		/// <summary>
 		/// A separate native entry from expand, and it also changes the sphere in place. The two
 		/// are not interchangeable without checking the native behaviour.
 		/// </summary>
-		public void expandRadius(in Vector2d v) {tsBoundSpheref_expandRadius1(ref this, in v);}
+		public void expandRadius(in Vector3f v) {tsBoundSpheref_expandRadius1(ref this, in v);}
 		public void expandRadius(in BoundSpheref s) {tsBoundSpheref_expandRadius(ref this, in s);}
 		
 		/// <summary>
 		/// This is passed by in as a copy, and the sphere is never modified.
 		/// </summary>
-		public bool inside(in Vector2d v) {return tsBoundSpheref_inside1(this, in v);}
+		public bool inside(in Vector3f v) {return tsBoundSpheref_inside1(this, in v);}
 		public bool inside(in BoundSpheref s) {return tsBoundSpheref_inside(this, in s);}
 		
-		public Single distance(in Vector2d v) {return tsBoundSpheref_distance(this, in v);}
+		public Single distance(in Vector3f v) {return tsBoundSpheref_distance(this, in v);}
 		
 		/// <summary>
 		/// Matrix products build a new sphere natively, and the operands stay unchanged.
@@ -88,19 +88,19 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_set_bb", ExactSpelling = true)]
 		extern static System.IntPtr tsBoundSpheref_set_bb(ref BoundSpheref ret, in BoundBoxf b);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_expand1", ExactSpelling = true)]
-		extern static System.IntPtr tsBoundSpheref_expand1(ref BoundSpheref ret, in Vector2d v);
+		extern static System.IntPtr tsBoundSpheref_expand1(ref BoundSpheref ret, in Vector3f v);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_expand", ExactSpelling = true)]
 		extern static System.IntPtr tsBoundSpheref_expand(ref BoundSpheref ret, in BoundSpheref s);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_expandRadius1", ExactSpelling = true)]
-		extern static System.IntPtr tsBoundSpheref_expandRadius1(ref BoundSpheref ret, in Vector2d v);
+		extern static System.IntPtr tsBoundSpheref_expandRadius1(ref BoundSpheref ret, in Vector3f v);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_expandRadius", ExactSpelling = true)]
 		extern static System.IntPtr tsBoundSpheref_expandRadius(ref BoundSpheref ret, in BoundSpheref s);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_inside1", ExactSpelling = true)]
-		extern static bool tsBoundSpheref_inside1(in BoundSpheref bs, in Vector2d v);
+		extern static bool tsBoundSpheref_inside1(in BoundSpheref bs, in Vector3f v);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_inside", ExactSpelling = true)]
 		extern static bool tsBoundSpheref_inside(in BoundSpheref bs, in BoundSpheref s);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSpheref_distance", ExactSpelling = true)]
-		extern static Single tsBoundSpheref_distance(in BoundSpheref bs, in Vector2d v);
+		extern static Single tsBoundSpheref_distance(in BoundSpheref bs, in Vector3f v);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsMatrix4x3f_mul_bs", ExactSpelling = true)]
 		extern static System.IntPtr tsMatrix4x3f_mul_bs(ref BoundSpheref ret, in Matrix4x3f m, in BoundSpheref s);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsMatrix4x4f_mul_bs", ExactSpelling = true)]
