@@ -105,7 +105,7 @@ public struct BoundRectd {
 	extern static bool tsBoundRectd_inside(in BoundRectd br, in BoundRectd r);
 	
 	[DllImport("IxtevioC_arm64d.dll")]
-	extern static float tsBoundRectd_distance(in BoundRectd br, in Vector2d v);
+	extern static double tsBoundRectd_distance(in BoundRectd br, in Vector2d v);
 	
 	[DllImport("IxtevioC_arm64d.dll")]
 	extern static IntPtr tsMatrix4x3d_mul_br(ref BoundRectd ret, in Matrix4x3d m, in BoundRectd r);
@@ -252,7 +252,7 @@ public struct BoundCircled {
 	extern static bool tsBoundCircled_inside(in BoundCircled bc, in BoundCircled c);
 	
 	[DllImport("IxtevioC_arm64d.dll")]
-	extern static float tsBoundCircled_distance(in BoundCircled bc, in Vector2d v);
+	extern static double tsBoundCircled_distance(in BoundCircled bc, in Vector2d v);
 	
 	[DllImport("IxtevioC_arm64d.dll")]
 	extern static IntPtr tsMatrix4x3d_mul_bc(ref BoundCircled ret, in Matrix4x3d m, in BoundCircled c);
