@@ -71,7 +71,7 @@ public sealed class ImageSampler {
 	private static extern uint tsImageSampler_getComponents(System.Runtime.InteropServices.HandleRef self);
 
 	[System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll", EntryPoint = "tsImageSampler_getData_c")]
-	private static extern byte[] tsImageSampler_getData_c(System.Runtime.InteropServices.HandleRef self);
+	private static extern System.IntPtr tsImageSampler_getData_c(System.Runtime.InteropServices.HandleRef self);
 
 	[System.Runtime.InteropServices.DllImport("IxtevioC_arm64d.dll", EntryPoint = "tsImageSampler_create_IcS")]
 	private static extern bool tsImageSampler_create_IcS(System.Runtime.InteropServices.HandleRef self, System.Runtime.InteropServices.HandleRef image, in Slice slice);
@@ -288,7 +288,10 @@ public sealed class ImageSampler {
 	/** Data query.
 	  */
 	public byte[] getData() {
-		return tsImageSampler_getData_c(self);
+		System.IntPtr data = tsImageSampler_getData_c(self);
+		byte[] ret = new byte[getLayerSize() * getDepth() * getFaces()];
+		if(ret.Length > 0) System.Runtime.InteropServices.Marshal.Copy(data, ret, 0, ret.Length);
+		return ret;
 	}
 
 	//----------------------------------------
