@@ -811,22 +811,22 @@ namespace Ixtevio
 		/// </summary>
 		public static string fromi32(String d, Int32 value, UInt32 radix = 10)
 		{
-			return Base.getString(tsString_fromi32_Siu(d.getSelf(), value, radix));
+			return Base.getCString(tsString_fromi32_Siu(d.getSelf(), value, radix));
 		}
 		
 		public static string fromi64(String d, Int64 value, UInt32 radix = 10)
 		{
-			return Base.getString(tsString_fromi64_Si64u(d.getSelf(), value, radix));
+			return Base.getCString(tsString_fromi64_Si64u(d.getSelf(), value, radix));
 		}
 		
 		public static string fromu32(String d, UInt32 value, UInt32 radix = 10)
 		{
-			return Base.getString(tsString_fromu32_Suu(d.getSelf(), value, radix));
+			return Base.getCString(tsString_fromu32_Suu(d.getSelf(), value, radix));
 		}
 		
 		public static string fromu64(String d, UInt64 value, UInt32 radix = 10)
 		{
-			return Base.getString(tsString_fromu64_Su64u(d.getSelf(), value, radix));
+			return Base.getCString(tsString_fromu64_Su64u(d.getSelf(), value, radix));
 		}
 		
 		/// <summary>
@@ -835,12 +835,12 @@ namespace Ixtevio
 		/// </summary>
 		public static string fromf32(String d, float value, UInt32 digits = 6, bool compact = false, bool exponent = false)
 		{
-			return Base.getString(tsString_fromf32_Sfubb(d.getSelf(), value, digits, compact, exponent));
+			return Base.getCString(tsString_fromf32_Sfubb(d.getSelf(), value, digits, compact, exponent));
 		}
 		
 		public static string fromf64(String d, double value, UInt32 digits = 12, bool compact = false, bool exponent = false)
 		{
-			return Base.getString(tsString_fromf64_Sf64ubb(d.getSelf(), value, digits, compact, exponent));
+			return Base.getCString(tsString_fromf64_Sf64ubb(d.getSelf(), value, digits, compact, exponent));
 		}
 		
 		/// <summary>
