@@ -9,8 +9,8 @@ namespace Ixtevio {
 	public sealed class D3D12Target: Target {
 		#region Native Methods
 		/// <summary>
-		/// The base class's parameterless constructor also runs first, so a base native target is
-		/// created and then replaced by this one.
+		/// The base class's parameterless constructor also runs first, and makes no native target for
+		/// this type.
 		/// </summary>
 		public D3D12Target() { self = new HandleRef(this, tsD3D12Target_new()); owner = true; }
 		public D3D12Target(D3D12Target ptr) { self = new HandleRef(this, tsD3D12Target_copyPtr(ptr.getSelf())); owner = true; }
