@@ -32,7 +32,7 @@ namespace Ixtevio {
 		/// Native render-target view handles, one element per color attachment, returned as 64-bit
 		/// values.
 		/// </summary>
-		public ulong[] getRenderTargetViews() { return tsD3D12Target_getRenderTargetViews(self); }
+		public ulong[] getRenderTargetViews() { ulong[] ret = new ulong[getNumTargets()]; Base.setData(ref ret, tsD3D12Target_getRenderTargetViews(self), sizeof(ulong)); return ret; }
 		/// <summary>
 		/// A single native depth-stencil view handle, returned as a 64-bit value.
 		/// </summary>
@@ -70,7 +70,7 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_arm64d.dll")] private static extern IntPtr tsD3D12Target_castTargetPtr(HandleRef self);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern IntPtr tsD3D12Target_baseTargetPtr(HandleRef self);
 		
-		[DllImport("IxtevioC_arm64d.dll")] private static extern ulong[] tsD3D12Target_getRenderTargetViews(HandleRef self);
+		[DllImport("IxtevioC_arm64d.dll")] private static extern IntPtr tsD3D12Target_getRenderTargetViews(HandleRef self);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern ulong tsD3D12Target_getDepthStencilView(HandleRef self);
 		#endregion
 	}

@@ -62,7 +62,7 @@ public sealed class D3D11Target : Target {
 
 	// Get interface
 	[DllImport("IxtevioC_arm64d.dll")]
-	private static extern IntPtr[] tsD3D11Target_getRenderTargetViews(HandleRef self);
+	private static extern IntPtr tsD3D11Target_getRenderTargetViews(HandleRef self);
 	[DllImport("IxtevioC_arm64d.dll")]
 	private static extern IntPtr tsD3D11Target_getDepthStencilView(HandleRef self);
 
@@ -101,7 +101,7 @@ public sealed class D3D11Target : Target {
 	/// </para>
 	///</summary>
 	///
-	public IntPtr[] getRenderTargetViews() { return tsD3D11Target_getRenderTargetViews(self); }
+	public IntPtr[] getRenderTargetViews() { IntPtr[] ret = new IntPtr[getNumTargets()]; Base.setData(ref ret, tsD3D11Target_getRenderTargetViews(self), IntPtr.Size); return ret; }
 	///
 	///<summary>
 	/// <para>

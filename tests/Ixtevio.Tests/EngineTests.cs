@@ -9,9 +9,8 @@ public class EngineTests {
 	
 	// The entry points that return an array whose length their class does not give (README).
 	static readonly string[] arrayReturns = {
-		"tsImage_getData_ccS", "tsImage_getData_ccOcS", "tsImageSampler_getData_c",
+		"tsImage_getData_ccS", "tsImage_getData_ccOcS",
 		"tsCUBuffer_getBufferData", "tsHIPBuffer_getBufferData",
-		"tsD3D11Target_getRenderTargetViews", "tsD3D12Target_getRenderTargetViews",
 	};
 	
 	[Fact]
