@@ -10,15 +10,17 @@ namespace Ixtevio {
 	public sealed class SocketSSL : Socket {
 
 		/// <summary>
-		/// The base constructor has already stored a plain stream socket in self before this line
-		/// overwrites it with the encrypted handle.
+		/// The base constructor has already stored a plain stream socket in self, which is released
+		/// here before the encrypted handle replaces it.
 		/// </summary>
 		public SocketSSL() : base(Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, tsSocketSSL_new());
 			owner = true;
 		}
 
 		public SocketSSL(SocketSSL ptr) : base(Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, tsSocketSSL_copyPtr(ptr.getSelf()));
 			owner = true;
 		}
@@ -27,6 +29,7 @@ namespace Ixtevio {
 		/// As with Socket, ownership of a wrapped pointer is queried from the native side.
 		/// </summary>
 		public SocketSSL(IntPtr ptr) : base(Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, ptr);
 			owner = tsSocketSSL_isOwnerPtr(self);
 		}
@@ -36,6 +39,7 @@ namespace Ixtevio {
 		/// the other constructors.
 		/// </summary>
 		public SocketSSL(Socket ptr) : base(Type.Stream) {
+			tsSocket_delete(self);
 			self = new HandleRef(this, tsSocketSSL_castSocketPtr(ptr.getSelf()));
 		}
 
@@ -101,6 +105,7 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_arm64d.dll")] private static extern IntPtr tsSocketSSL_new();
 
 		[DllImport("IxtevioC_arm64d.dll")] private static extern void tsSocketSSL_delete(HandleRef self);
+		[DllImport("IxtevioC_arm64d.dll")] private static extern void tsSocket_delete(HandleRef self);
 
 		[DllImport("IxtevioC_arm64d.dll")] private static extern bool tsSocketSSL_equalPtr(HandleRef self, HandleRef ptr);
 		[DllImport("IxtevioC_arm64d.dll")] private static extern IntPtr tsSocketSSL_copyPtr(HandleRef self);
