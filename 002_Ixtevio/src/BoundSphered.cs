@@ -62,7 +62,7 @@ namespace Ixtevio {
 		public bool inside(in Vector3d v) {return tsBoundSphered_inside1(this, in v);}
 		public bool inside(in BoundSphered s) {return tsBoundSphered_inside(this, in s);}
 		
-		public Single distance(in Vector3d v) {return tsBoundSphered_distance(this, in v);}
+		public Double distance(in Vector3d v) {return tsBoundSphered_distance(this, in v);}
 		
 		/// <summary>
 		/// Matrix products build a new sphere natively, and the operands stay unchanged.
@@ -100,7 +100,7 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSphered_inside", ExactSpelling = true)]
 		extern static bool tsBoundSphered_inside(in BoundSphered bs, in BoundSphered s);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsBoundSphered_distance", ExactSpelling = true)]
-		extern static Single tsBoundSphered_distance(in BoundSphered bs, in Vector3d v);
+		extern static Double tsBoundSphered_distance(in BoundSphered bs, in Vector3d v);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsMatrix4x3d_mul_bs", ExactSpelling = true)]
 		extern static System.IntPtr tsMatrix4x3d_mul_bs(ref BoundSphered ret, in Matrix4x3d m, in BoundSphered s);
 		[DllImport("IxtevioC_arm64d.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "tsMatrix4x4d_mul_bs", ExactSpelling = true)]
