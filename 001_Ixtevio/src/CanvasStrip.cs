@@ -296,11 +296,8 @@ public sealed class CanvasStrip : CanvasElement {
 		// The array is copied from the native positions. Writing to its
 		// elements does not call setPosition, so use setPosition or setPositions to change the
 		// strip.
-		uint num_positions = tsCanvasStrip_getNumPositions(self);
-		IntPtr data = tsCanvasStrip_getPositions_c(self);
-		Vector3f[] positions = new Vector3f[num_positions];
-		int size = Marshal.SizeOf<Vector3f>();
-		for(int i = 0; i < positions.Length; i++) positions[i] = Marshal.PtrToStructure<Vector3f>(IntPtr.Add(data, i * size));
+		Vector3f[] positions = new Vector3f[tsCanvasStrip_getNumPositions(self)];
+		Base.setData(ref positions, tsCanvasStrip_getPositions_c(self), Marshal.SizeOf<Vector3f>());
 		return positions;
 	}
 

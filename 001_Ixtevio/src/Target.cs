@@ -372,7 +372,7 @@ public sealed class D3D12Target : Target {
 	/// <summary>
 	/// Returns one value per render target view as an unsigned 64-bit handle.
 	/// </summary>
-	public ulong[] getRenderTargetViews() { long[] views = new long[getNumTargets()]; if(views.Length > 0) Marshal.Copy(tsD3D12Target_getRenderTargetViews(self), views, 0, views.Length); return Array.ConvertAll(views, v => (ulong)v); }
+	public ulong[] getRenderTargetViews() { ulong[] views = new ulong[getNumTargets()]; Base.setData(ref views, tsD3D12Target_getRenderTargetViews(self), sizeof(ulong)); return views; }
 	[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsD3D12Target_getRenderTargetViews(HandleRef self);
 	
 	public ulong getDepthStencilView() { return tsD3D12Target_getDepthStencilView(self); }
