@@ -190,15 +190,15 @@ namespace Ixtevio {
 
 		/// <summary>
 		/// The GCHandle keeps the delegate reachable, so the garbage collector cannot collect it
-		/// while native code still holds the function pointer from Base.getFunc. Each overload
-		/// stores its handle in its own field. A null func allocates no handle and is passed on as
-		/// Base.getFunc(null) gives it.
+		/// while native code still holds the function pointer from Base.getFunc. Every handle is
+		/// kept in handles until the finalizer frees it. A null func allocates no handle and is
+		/// passed on as Base.getFunc(null) gives it.
 		/// </summary>
-		public uint addItem(string text, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ClickedCallback_25 = alloc(func); return tsDialogMenu_addItem_scDMCCs(self,text,Base.getFunc(func),key,data); }
-		public uint addItem(String text, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ClickedCallback_26 = alloc(func); return tsDialogMenu_addItem_cScDMCCs(self,text.getSelf(),Base.getFunc(func),key,data); }
+		public uint addItem(string text, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_scDMCCs(self,text,Base.getFunc(func),key,data); }
+		public uint addItem(String text, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_cScDMCCs(self,text.getSelf(),Base.getFunc(func),key,data); }
 
-		public uint addItem(string text, Image image, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ClickedCallback_27 = alloc(func); return tsDialogMenu_addItem_scIcDMCCs(self,text,image.getSelf(),Base.getFunc(func),key,data); }
-		public uint addItem(String text, Image image, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ClickedCallback_28 = alloc(func); return tsDialogMenu_addItem_cScIcDMCCs(self,text.getSelf(),image.getSelf(),Base.getFunc(func),key,data); }
+		public uint addItem(string text, Image image, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_scIcDMCCs(self,text,image.getSelf(),Base.getFunc(func),key,data); }
+		public uint addItem(String text, Image image, ClickedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_cScIcDMCCs(self,text.getSelf(),image.getSelf(),Base.getFunc(func),key,data); }
 
 		public delegate void ChangedCallback(bool a0, IntPtr data_);
 
@@ -207,11 +207,11 @@ namespace Ixtevio {
 		/// data pointer given here. The handle keeps the delegate alive while native code holds its
 		/// pointer.
 		/// </summary>
-		public uint addItem(string text, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ChangedCallback_30 = alloc(func); return tsDialogMenu_addItem_sbcDMCCs(self,text,checked_,Base.getFunc(func),key,data); }
-		public uint addItem(String text, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ChangedCallback_31 = alloc(func); return tsDialogMenu_addItem_cSbcDMCCs(self,text.getSelf(),checked_,Base.getFunc(func),key,data); }
+		public uint addItem(string text, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_sbcDMCCs(self,text,checked_,Base.getFunc(func),key,data); }
+		public uint addItem(String text, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_cSbcDMCCs(self,text.getSelf(),checked_,Base.getFunc(func),key,data); }
 
-		public uint addItem(string text, Image image, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ChangedCallback_32 = alloc(func); return tsDialogMenu_addItem_scIbcDMCCs(self,text,image.getSelf(),checked_,Base.getFunc(func),key,data); }
-		public uint addItem(String text, Image image, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) ChangedCallback_33 = alloc(func); return tsDialogMenu_addItem_cScIbcDMCCs(self,text.getSelf(),image.getSelf(),checked_,Base.getFunc(func),key,data); }
+		public uint addItem(string text, Image image, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_scIbcDMCCs(self,text,image.getSelf(),checked_,Base.getFunc(func),key,data); }
+		public uint addItem(String text, Image image, bool checked_, ChangedCallback func, string key = "", IntPtr data = default(IntPtr)) { if(func != null) alloc(func); return tsDialogMenu_addItem_cScIbcDMCCs(self,text.getSelf(),image.getSelf(),checked_,Base.getFunc(func),key,data); }
 
 		public delegate bool UpdateCallback(IntPtr data_);
 
@@ -220,7 +220,7 @@ namespace Ixtevio {
 		/// Native code can call it back after this method returns, so the delegate must outlive
 		/// this call.
 		/// </summary>
-		public void setUpdateCallback(UpdateCallback func, IntPtr data = default(IntPtr)) { if(func != null) UpdateCallback_35 = alloc(func); tsDialogMenu_setUpdateCallback(self,Base.getFunc(func),data); }
+		public void setUpdateCallback(UpdateCallback func, IntPtr data = default(IntPtr)) { if(func != null) alloc(func); tsDialogMenu_setUpdateCallback(self,Base.getFunc(func),data); }
 
 		/// <summary>
 		/// Run shows the menu and returns its result as Click or Cancel.
@@ -238,22 +238,10 @@ namespace Ixtevio {
 		/// </summary>
 		public static implicit operator bool(DialogMenu ptr) { return ptr != null && tsDialogMenu_isValidPtr(ptr.getSelf()); }
 
-		GCHandle ClickedCallback_25;
-		GCHandle ClickedCallback_26;
-		GCHandle ClickedCallback_27;
-		GCHandle ClickedCallback_28;
-		GCHandle ChangedCallback_30;
-		GCHandle ChangedCallback_31;
-		GCHandle ChangedCallback_32;
-		GCHandle ChangedCallback_33;
-		GCHandle UpdateCallback_35;
-
 		List<GCHandle> handles = new List<GCHandle>();
 
-		private GCHandle alloc(Delegate func) {
-			GCHandle handle = GCHandle.Alloc(func);
-			handles.Add(handle);
-			return handle;
+		private void alloc(Delegate func) {
+			handles.Add(GCHandle.Alloc(func));
 		}
 
 		HandleRef self;
