@@ -35,7 +35,8 @@ public class Target {
 	/// <summary>
 	/// Creates a fresh native target that this wrapper owns.
 	/// </summary>
-	public Target() { if(this is D3D12Target) return; self = new HandleRef(this, tsTarget_new()); owner = true; }
+	public Target() { self = new HandleRef(this, tsTarget_new()); owner = true; }
+	protected Target(bool owner) { this.owner = owner; }
 	/// <summary>
 	/// Wraps a native copy of the given target's pointer and owns that copy. The source wrapper
 	/// keeps its own ownership.
@@ -338,22 +339,22 @@ public sealed class D3D12Target : Target {
 	[DllImport("IxtevioC_x64.dll")] private static extern bool tsD3D12Target_equalTargetPtr(HandleRef self, HandleRef ptr);
 
 	// constructors
-	public D3D12Target() {
+	public D3D12Target() : base(false) {
 		// Replaces the handle with a native D3D12 target that this wrapper owns.
 		self = new HandleRef(this, tsD3D12Target_new());
 		owner = true;
 	}
-	public D3D12Target(D3D12Target ptr) {
+	public D3D12Target(D3D12Target ptr) : base(false) {
 		// Wraps a native copy of the given target and owns that copy.
 		self = new HandleRef(this, tsD3D12Target_copyPtr(ptr.getSelf()));
 		owner = true;
 	}
-	public D3D12Target(IntPtr ptr) {
+	public D3D12Target(IntPtr ptr) : base(false) {
 		self = new HandleRef(this, ptr);
 		// Ownership comes from the native side, as in the base pointer constructor.
 		owner = tsD3D12Target_isOwnerPtr(self);
 	}
-	public D3D12Target(Target ptr) {
+	public D3D12Target(Target ptr) : base(false) {
 		// Wraps the native cast of a generic target. The owner flag is left unset here, so the
 		// finalizer does not delete this handle.
 		self = new HandleRef(this, tsD3D12Target_castTargetPtr(ptr.getSelf()));

@@ -9,17 +9,17 @@ namespace Ixtevio {
 	public sealed class D3D12Target: Target {
 		#region Native Methods
 		/// <summary>
-		/// The base class's parameterless constructor also runs first, and makes no native target for
-		/// this type.
+		/// Each constructor calls the protected base constructor, which makes no native target of its
+		/// own.
 		/// </summary>
-		public D3D12Target() { self = new HandleRef(this, tsD3D12Target_new()); owner = true; }
-		public D3D12Target(D3D12Target ptr) { self = new HandleRef(this, tsD3D12Target_copyPtr(ptr.getSelf())); owner = true; }
-		public D3D12Target(IntPtr ptr) { self = new HandleRef(this, ptr); owner = tsD3D12Target_isOwnerPtr(self); }
+		public D3D12Target() : base(false) { self = new HandleRef(this, tsD3D12Target_new()); owner = true; }
+		public D3D12Target(D3D12Target ptr) : base(false) { self = new HandleRef(this, tsD3D12Target_copyPtr(ptr.getSelf())); owner = true; }
+		public D3D12Target(IntPtr ptr) : base(false) { self = new HandleRef(this, ptr); owner = tsD3D12Target_isOwnerPtr(self); }
 		/// <summary>
 		/// Casts a generic target to the Direct3D 12 type through native code. Unlike the other
 		/// constructors, this one leaves owner unset, so it stays false.
 		/// </summary>
-		public D3D12Target(Target ptr) { self = new HandleRef(this, tsD3D12Target_castTargetPtr(ptr.getSelf())); }
+		public D3D12Target(Target ptr) : base(false) { self = new HandleRef(this, tsD3D12Target_castTargetPtr(ptr.getSelf())); }
 		/// <summary>
 		/// Returns a base view of this object. Its ownership comes from the native isOwnerPtr
 		/// query.

@@ -13,7 +13,8 @@ namespace Ixtevio {
 		/// <summary>
 		/// A target made here always owns its native object, so the finalizer deletes it.
 		/// </summary>
-		public Target() { if(this is D3D12Target) return; self = new HandleRef(this, tsTarget_new()); owner = true; }
+		public Target() { self = new HandleRef(this, tsTarget_new()); owner = true; }
+		protected Target(bool owner) { this.owner = owner; }
 		/// <summary>
 		/// Runs on the finalizer thread. Deletion happens only when owner is set, so wrappers
 		/// around borrowed pointers never free the native object.
