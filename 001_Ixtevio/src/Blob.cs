@@ -35,7 +35,7 @@ namespace Ixtevio {
 		[DllImport ("IxtevioC_x64.dll")] static extern bool tsBlob_setData_u8pz(HandleRef self, byte[] data, UInt64 size);
 		[DllImport ("IxtevioC_x64.dll")] static extern bool tsBlob_setData_bl(HandleRef self, byte[] blob);
 		[DllImport ("IxtevioC_x64.dll")] static extern bool tsBlob_setData_cB(HandleRef self, HandleRef blob);
-		[DllImport ("IxtevioC_x64.dll")] static extern byte[] tsBlob_getData_c(HandleRef self);
+		[DllImport ("IxtevioC_x64.dll")] static extern IntPtr tsBlob_getData_c(HandleRef self);
 		[DllImport ("IxtevioC_x64.dll")] static extern IntPtr tsBlob_encodeBase64(HandleRef self, UInt64 size);
 		[DllImport ("IxtevioC_x64.dll")] static extern bool tsBlob_decodeBase64(HandleRef self, string src);
 		[DllImport ("IxtevioC_x64.dll")] static extern void tsBlob_getMD5_urz(HandleRef self, UInt32[] hash, UInt64 size);
@@ -123,7 +123,9 @@ namespace Ixtevio {
 			return tsBlob_setData_cB(self, blob.getSelf());
 		}
 		public byte[] getData() {
-			return tsBlob_getData_c(self);
+			byte[] ret = new byte[getSize()];
+			Marshal.Copy(tsBlob_getData_c(self), ret, 0, ret.Length);
+			return ret;
 		}
 
 		/// <summary>

@@ -30,7 +30,7 @@ sealed public class CUBuffer : Buffer {
 	/// width whatever the process bitness.
 	/// </summary>
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern ulong tsCUBuffer_getBufferPtr(HandleRef self);
-	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern byte[] tsCUBuffer_getBufferData(HandleRef self);
+	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern IntPtr tsCUBuffer_getBufferData(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern IntPtr tsCUBuffer_getBufferEvent(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern uint tsCUBuffer_getArrayFormat(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern uint tsCUBuffer_getArrayChannels(HandleRef self);
@@ -64,7 +64,7 @@ sealed public class CUBuffer : Buffer {
 	public ulong getBufferPtr() { return tsCUBuffer_getBufferPtr(self); }
 	
 	// Buffer data
-	public byte[] getBufferData() { return tsCUBuffer_getBufferData(self); }
+	public IntPtr getBufferData() { return tsCUBuffer_getBufferData(self); }
 	
 	// Buffer event
 	public IntPtr getBufferEvent() { return tsCUBuffer_getBufferEvent(self); }

@@ -30,7 +30,7 @@ sealed public class HIPBuffer : Buffer {
 	/// process bitness.
 	/// </summary>
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern IntPtr tsHIPBuffer_getBufferPtr(HandleRef self);
-	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern byte[] tsHIPBuffer_getBufferData(HandleRef self);
+	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern IntPtr tsHIPBuffer_getBufferData(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern IntPtr tsHIPBuffer_getBufferEvent(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern uint tsHIPBuffer_getArrayFormat(HandleRef self);
 	[DllImport("IxtevioC_x64.dll", CallingConvention = CallingConvention.StdCall)] static extern uint tsHIPBuffer_getArrayChannels(HandleRef self);
@@ -64,7 +64,7 @@ sealed public class HIPBuffer : Buffer {
 	public IntPtr getBufferPtr() { return tsHIPBuffer_getBufferPtr(self); }
 	
 	// Buffer data
-	public byte[] getBufferData() { return tsHIPBuffer_getBufferData(self); }
+	public IntPtr getBufferData() { return tsHIPBuffer_getBufferData(self); }
 	
 	// Buffer event
 	public IntPtr getBufferEvent() { return tsHIPBuffer_getBufferEvent(self); }

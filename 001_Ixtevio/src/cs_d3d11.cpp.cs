@@ -70,7 +70,7 @@ namespace Ixtevio
         private static extern IntPtr tsD3D11Target_baseTargetPtr(HandleRef self);
         
         [DllImport("IxtevioC_x64.dll")]
-        private static extern IntPtr[] tsD3D11Target_getRenderTargetViews(HandleRef self);
+        private static extern IntPtr tsD3D11Target_getRenderTargetViews(HandleRef self);
         
         [DllImport("IxtevioC_x64.dll")]
         private static extern IntPtr tsD3D11Target_getDepthStencilView(HandleRef self);
@@ -117,7 +117,9 @@ namespace Ixtevio
         /// </summary>
         public IntPtr[] getRenderTargetViews()
         {
-            return tsD3D11Target_getRenderTargetViews(self);
+            IntPtr[] ret = new IntPtr[getNumTargets()];
+            Base.setData(ref ret, tsD3D11Target_getRenderTargetViews(self), IntPtr.Size);
+            return ret;
         }
         
         public IntPtr getDepthStencilView()

@@ -45,7 +45,7 @@ namespace Ixtevio {
 		[DllImport("IxtevioC_arm64d.dll")]
 		static extern ulong tsCUBuffer_getBufferPtr(HandleRef self);
 		[DllImport("IxtevioC_arm64d.dll")]
-		static extern byte[] tsCUBuffer_getBufferData(HandleRef self);
+		static extern IntPtr tsCUBuffer_getBufferData(HandleRef self);
 		[DllImport("IxtevioC_arm64d.dll")]
 		static extern IntPtr tsCUBuffer_getBufferEvent(HandleRef self);
 		[DllImport("IxtevioC_arm64d.dll")]
@@ -96,9 +96,9 @@ namespace Ixtevio {
 			return tsCUBuffer_getBufferPtr(self);
 		}
 		/// <summary>
-		/// The returned array is produced by interop marshaling of the native return value.
+		/// The engine's pointer to the buffer data; the wrapper has no length for it.
 		/// </summary>
-		new public byte[] getBufferData() {
+		new public IntPtr getBufferData() {
 			return tsCUBuffer_getBufferData(self);
 		}
 		new public IntPtr getBufferEvent() {

@@ -109,13 +109,12 @@ public sealed class HIPBuffer : Buffer {
 	}
 	
 	[DllImport("IxtevioC_arm64d.dll", EntryPoint="tsHIPBuffer_getBufferData")]
-	private static extern byte[] tsHIPBuffer_getBufferData(HandleRef self);
+	private static extern IntPtr tsHIPBuffer_getBufferData(HandleRef self);
 	
 	/// <summary>
-	/// The byte array is built by the interop marshaller from the native return value. Its length
-	/// is not set by any size passed from here.
+	/// The engine's pointer to the buffer data. Its length is not set by any size passed from here.
 	/// </summary>
-	public byte[] getBufferData() {
+	public IntPtr getBufferData() {
 		return tsHIPBuffer_getBufferData(self);
 	}
 	

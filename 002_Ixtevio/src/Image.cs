@@ -352,9 +352,9 @@ namespace Ixtevio
 		[DllImport("IxtevioC_arm64d.dll")]
 		private static extern int tsImage_compare(HandleRef self, HandleRef image);
 		[DllImport("IxtevioC_arm64d.dll")]
-		private static extern byte[] tsImage_getData_ccS(HandleRef self, in Slice slice);
+		private static extern IntPtr tsImage_getData_ccS(HandleRef self, in Slice slice);
 		[DllImport("IxtevioC_arm64d.dll")]
-		private static extern byte[] tsImage_getData_ccOcS(HandleRef self, in Origin origin, in Slice slice);
+		private static extern IntPtr tsImage_getData_ccOcS(HandleRef self, in Origin origin, in Slice slice);
 		[DllImport("IxtevioC_arm64d.dll")]
 		private static extern bool tsImage_setData(HandleRef self, IntPtr src, in Slice slice, uint alignment, ulong stride);
 		[DllImport("IxtevioC_arm64d.dll")]
@@ -954,13 +954,12 @@ namespace Ixtevio
 			return tsImage_compare(self, image.getSelf());
 		}
 		/// <summary>
-		/// The byte array is built by the interop marshaler from the native return value; its
-		/// length and lifetime are whatever that marshaling produces.
+		/// The engine's pointer to the slice's data; getOffset and the size queries give its layout.
 		/// </summary>
-		public byte[] getData(in Slice slice) {
+		public IntPtr getData(in Slice slice) {
 			return tsImage_getData_ccS(self, in slice);
 		}
-		public byte[] getData(in Origin origin, in Slice slice) {
+		public IntPtr getData(in Origin origin, in Slice slice) {
 			return tsImage_getData_ccOcS(self, in origin, in slice);
 		}
 		/// <summary>

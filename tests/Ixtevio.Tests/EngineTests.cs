@@ -7,12 +7,6 @@ using Xunit;
 
 public class EngineTests {
 	
-	// The entry points that return an array whose length their class does not give (README).
-	static readonly string[] arrayReturns = {
-		"tsImage_getData_ccS", "tsImage_getData_ccOcS",
-		"tsCUBuffer_getBufferData", "tsHIPBuffer_getBufferData",
-	};
-	
 	[Fact]
 	public void everyEntryPointMarshalsAndBindsTheLibrary() {
 		MethodInfo[] methods = typeof(Base).Assembly.GetTypes()
@@ -27,7 +21,7 @@ public class EngineTests {
 				return true;
 			}
 			return false;
-		}).Select(method => method.Name).Where(name => !arrayReturns.Contains(name)).ToArray();
+		}).Select(method => method.Name).ToArray();
 		Assert.Empty(failed);
 	}
 }
