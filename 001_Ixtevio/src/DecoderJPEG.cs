@@ -138,9 +138,9 @@ public static implicit operator bool(DecoderJPEG ptr) {
 /// Passes the string with default marshalling; the size value is sent in and written back by the
 /// native call.
 /// </summary>
-[DllImport("IxtevioC_x64.dll")] private static extern bool tsDecoderJPEG_load_sIDJMS(String name, HandleRef image, Mode mode, [In] [Out] ref Size size);
+[DllImport("IxtevioC_x64.dll")] private static extern bool tsDecoderJPEG_load_sIDJMS(string name, HandleRef image, Mode mode, [In] [Out] ref Size size);
 [DllImport("IxtevioC_x64.dll")] private static extern bool tsDecoderJPEG_load_StIDJMS(HandleRef stream, HandleRef image, Mode mode, [In] [Out] ref Size size);
-[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsDecoderJPEG_loadTexture_ccDsTF(HandleRef self, HandleRef device, String name, Texture.Flags flags);
+[DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsDecoderJPEG_loadTexture_ccDsTF(HandleRef self, HandleRef device, string name, Texture.Flags flags);
 [DllImport("IxtevioC_x64.dll")] private static extern IntPtr tsDecoderJPEG_loadTexture_ccDStTF(HandleRef self, HandleRef device, HandleRef stream, Texture.Flags flags);
 [DllImport("IxtevioC_x64.dll")] private static extern bool tsDecoderJPEG_dispatch_cCDJMTTcScS(HandleRef self, HandleRef compute, Mode mode, HandleRef dest, HandleRef src, [In] in Slice dest_slice, [In] in Slice src_slice);
 [DllImport("IxtevioC_x64.dll")] private static extern bool tsDecoderJPEG_dispatch_cCDJMTTcS(HandleRef self, HandleRef compute, Mode mode, HandleRef dest, HandleRef src, [In] in Slice src_slice);
@@ -171,7 +171,7 @@ public bool create(Device device, Flags flags) {
 /// Static loaders that do not use a decoder instance. The caller supplies the Image, and the size
 /// is updated by reference.
 /// </summary>
-public static bool load(String name, Image image, Mode mode, [In] [Out] ref Size size) {
+public static bool load(string name, Image image, Mode mode, [In] [Out] ref Size size) {
 	return tsDecoderJPEG_load_sIDJMS(name, image.getSelf(), mode, ref size);
 }
 public static bool load(Stream stream, Image image, Mode mode, [In] [Out] ref Size size) {
@@ -181,7 +181,7 @@ public static bool load(Stream stream, Image image, Mode mode, [In] [Out] ref Si
 /// Always returns a Texture wrapper, even if the native load fails, so the caller should test it
 /// with its validity check rather than for null.
 /// </summary>
-public Texture loadTexture(Device device, String name, Texture.Flags flags = Texture.Flags.None) {
+public Texture loadTexture(Device device, string name, Texture.Flags flags = Texture.Flags.None) {
 	return new Texture(tsDecoderJPEG_loadTexture_ccDsTF(self, device.getSelf(), name, flags));
 }
 public Texture loadTexture(Device device, Stream stream, Texture.Flags flags = Texture.Flags.None) {
